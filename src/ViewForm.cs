@@ -433,9 +433,10 @@ namespace Business_Forms
                     {
                         if (control is TextBox)
                         {
-                            // This also clears attachment names, but the stored path in Name stays
-                            // and is still attached on submit.
+                            // This also clears attachment names and the stored path in Name, so
+                            // nothing is attached on submit.
                             control.Text = "";
+                            control.Name = "";
                         }
                         else if (control is ComboBox)
                         {
