@@ -21,7 +21,7 @@ namespace Business_Forms
             if (!System.IO.File.Exists(store))
             {
                 System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(store));
-                System.IO.File.Copy(AppDomain.CurrentDomain.BaseDirectory + "BusinessForms.xml", store);
+                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BusinessForms.xml"), store);
             }
             Application.Run(new MainForm());
         }
