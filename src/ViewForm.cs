@@ -240,6 +240,10 @@ namespace Business_Forms
                             MailMessage message = new MailMessage();
                             message.From = new MailAddress(appSettings.FromEmail);
                             message.IsBodyHtml = true;
+                            // The body is built as one long line. In UTF-8 it is sent base64-encoded in
+                            // short lines; as plain ASCII, Mono sends it as it is and servers refuse
+                            // lines longer than 1000 characters.
+                            message.BodyEncoding = System.Text.Encoding.UTF8;
 
                             bool foundRecipient;
 

@@ -16,8 +16,9 @@ namespace BusinessForms.Tests
     /// <summary>
     /// Drives the windows that a test opens. Each step waits for a visible window of its type and
     /// acts on it from a timer tick, so modal dialogs and message boxes (Mono's MessageBoxForm) are
-    /// answered inside their own message loops. A step that never comes, or throws, fails the run
-    /// and the open windows are shut so that the test returns.
+    /// answered inside their own message loops. A step that never comes or throws, or a window
+    /// left open after the last step, fails the run, and the open windows are shut so that the test
+    /// returns.
     /// </summary>
     sealed class Ui
     {
@@ -70,16 +71,19 @@ namespace BusinessForms.Tests
                     top.Dispose();
                 return;
             }
-            if (steps.Count == 0 || !started)
+            if (!started)
                 return;
-            KeyValuePair<string, Action<Form>> step = steps.Peek();
             Form form = open.LastOrDefault();
-            if (form == null || form.GetType().Name != step.Key)
+            string wanted = steps.Count > 0 ? steps.Peek().Key : null;
+            if (form == null || form.GetType().Name != wanted)
             {
-                if ((DateTime.Now - waitingSince).TotalSeconds > 20)
-                    failure = "no " + step.Key + " came; messages: " + string.Join(" | ", Messages);
+                // The run is still waiting after its last step, or for a step that never comes.
+                if ((DateTime.Now - waitingSince).TotalSeconds > 10)
+                    failure = "waited for " + (wanted ?? "the end") + " with " + (form == null ? "nothing" : form.GetType().Name
+                        + (form.GetType().Name == "MessageBoxForm" ? " '" + Field(form, "msgbox_text") + "'" : "")) + " open; messages: " + string.Join(" | ", Messages);
                 return;
             }
+            KeyValuePair<string, Action<Form>> step = steps.Peek();
             steps.Dequeue();
             // Posted, not run here: Mono raises no tick while a tick handler is still running, and
             // the step may open a modal window that the next step answers.
