@@ -134,16 +134,11 @@ namespace BusinessForms.Tests
     }
 
     /// <summary>
-    /// Points the store (LocalApplicationData) at a new temp folder for each test, and the
-    /// settings (ApplicationData) at one temp folder for the run.
+    /// Points LocalApplicationData, where Mono keeps both the store and the user settings, at a new
+    /// temp folder for each test.
     /// </summary>
     static class Store
     {
-        static Store()
-        {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", NewFolder());
-        }
-
         public static string File { get; private set; }
 
         public static string NewFolder()
