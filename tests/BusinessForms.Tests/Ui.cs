@@ -83,8 +83,7 @@ namespace BusinessForms.Tests
                         + (form.GetType().Name == "MessageBoxForm" ? " '" + Field(form, "msgbox_text") + "'" : "")) + " open; messages: " + string.Join(" | ", Messages);
                 return;
             }
-            KeyValuePair<string, Action<Form>> step = steps.Peek();
-            steps.Dequeue();
+            KeyValuePair<string, Action<Form>> step = steps.Dequeue();
             // Posted, not run here: Mono raises no tick while a tick handler is still running, and
             // the step may open a modal window that the next step answers.
             started = false;
