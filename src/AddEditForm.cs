@@ -119,9 +119,9 @@ namespace Business_Forms
                             break;
                         case fieldType.option:
                             optionRadioButton.Checked = true;
-                            // Option items are added without clearing optionsListView first, so
-                            // moving from one option field straight to another leaves the earlier
-                            // field's options in the list; only an empty selection clears it.
+                            // Cleared first, so moving from one option field straight to another
+                            // shows only the selected field's options.
+                            optionsListView.Items.Clear();
                             foreach (OptionField o in selectedField.OptionFields)
                             {
                                 ListViewItem li = new ListViewItem(o.Name);
@@ -253,10 +253,8 @@ namespace Business_Forms
                         // depend on the list and Fields indexes matching.
                         form.Fields.Remove(FindField(new Guid(fieldsListView.SelectedItems[0].Tag.ToString())));
                         fieldsListView.SelectedItems[0].Remove();
+                        SaveNeeded();
                     }
-                    // Runs even when the user answers No, so declining still marks the form as
-                    // changed.
-                    SaveNeeded();
                 }
             }
             catch (Exception ex)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Net;
 using System.Net.Mail;
 using System.Windows.Forms;
 
@@ -306,7 +307,7 @@ namespace Business_Forms
 
                             //Create the body of the form and attach any files
                             message.Subject = form.Name;
-                            message.Body += "<p font-family: Arial, Helvetica, sans-serif; font-size: medium;>" + form.Name + " has been submitted with the following information:</p>";
+                            message.Body += "<p font-family: Arial, Helvetica, sans-serif; font-size: medium;>" + WebUtility.HtmlEncode(form.Name) + " has been submitted with the following information:</p>";
 
                             //Generate the output for each field in the form
                             foreach (FormField field in form.Fields)
@@ -343,14 +344,18 @@ namespace Business_Forms
                                             }
                                         }
 
-                                        message.Body += "<p font-family: Arial, Helvetica, sans-serif; font-size: small;>" + field.Name + ":&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;" + "<strong><font-family: Arial, Helvetica, sans-serif; font-size: small;>" + outValue + "</font></strong></p>";
+                                        message.Body += "<p font-family: Arial, Helvetica, sans-serif; font-size: small;>" + WebUtility.HtmlEncode(field.Name) + ":&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;" + "<strong><font-family: Arial, Helvetica, sans-serif; font-size: small;>" + WebUtility.HtmlEncode(outValue) + "</font></strong></p>";
                                     }
                                 }
                             }
 
-                            //Setup up the SmtpCLient with the server name and port settings of the settings file
-                            SmtpClient client = new SmtpClient(appSettings.SmtpServer, appSettings.SmtpPort);
-                            client.Send(message);
+                            //Setup up the SmtpCLient with the server name and port settings of the settings file; the client and
+                            //the message with its attachment files are released once sent, or when sending fails (the attachments
+                            //by themselves too, since Mono's MailMessage.Dispose leaves their files open)
+                            using (SmtpClient client = new SmtpClient(appSettings.SmtpServer, appSettings.SmtpPort))
+                            using (message)
+                            using (message.Attachments)
+                                client.Send(message);
 
                             MessageBox.Show("Form Submitted Successfully!");
                             // Set before Close so the FormClosing handler does not ask to confirm
