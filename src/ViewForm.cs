@@ -146,7 +146,7 @@ namespace Business_Forms
                         attachButton.BackColor = Color.Lavender;
                         // The button Tag carries the field Id through to the file dialog, which is
                         // how the picked path finds its TextBox.
-                        attachButton.Click += new EventHandler(newFieldButton_Click);
+                        attachButton.Click += new EventHandler(attachButton_Click);
                         controls.Add(attachButton);
                         formPanel.Controls.Add(attachButton);
                     }
@@ -176,7 +176,7 @@ namespace Business_Forms
             }
         }
 
-        private void newFieldButton_Click(object sender, EventArgs e)
+        private void attachButton_Click(object sender, EventArgs e)
         {
             try
             {
