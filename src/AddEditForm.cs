@@ -21,7 +21,7 @@ namespace Business_Forms
         /// raise do not mark the form as needing a save.
         /// </summary>
         bool fieldSelectionChanging;
-        //default constructor of AdEditForm
+        //default constructor of AddEditForm
         public AddEditForm()
         {
             try
@@ -41,7 +41,7 @@ namespace Business_Forms
             }
         }
 
-        //parameterized constructor of AdEditForm
+        //parameterized constructor of AddEditForm
         public AddEditForm(BusinessFormClass form)
         {
             try
@@ -446,12 +446,12 @@ namespace Business_Forms
                                 Name = xml.CreateAttribute("name");
                                 Name.Value = f.Name;
 
-                                XmlAttribute Reguired = xml.CreateAttribute("required");
-                                Reguired.Value = f.Required.ToString();
+                                XmlAttribute Required = xml.CreateAttribute("required");
+                                Required.Value = f.Required.ToString();
 
                                 newFormField.SetAttributeNode(Id);
                                 newFormField.SetAttributeNode(Name);
-                                newFormField.SetAttributeNode(Reguired);
+                                newFormField.SetAttributeNode(Required);
 
                                 XmlElement fieldType = xml.CreateElement("Type");
                                 // The type is stored by its enum name, so renaming a fieldType
