@@ -243,8 +243,8 @@ namespace Business_Forms
         {
             try
             {
-                // Char 13 is the Enter key, which opens the form the same way a double-click does.
-                if (formsListView.SelectedItems.Count > 0 && e.KeyChar == (char)13)
+                // Enter opens the form the same way a double-click does.
+                if (formsListView.SelectedItems.Count > 0 && e.KeyChar == (char)Keys.Enter)
                 {
                     foreach (BusinessFormClass form in forms)
                     {
